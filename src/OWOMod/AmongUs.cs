@@ -4,6 +4,9 @@ using MelonLoader;
 using OWOGame;
 using OWOGame.Mods.Calibration.Model;
 
+[assembly: MelonInfo(typeof(OWOMod.AmongUs), "AmongUsOWOMod", "1.0.0", "AmongUsOWOMod")]
+[assembly: MelonGame("Innersloth", "Among Us")]
+
 namespace OWOMod
 {
     internal class AmongUs : MelonMod

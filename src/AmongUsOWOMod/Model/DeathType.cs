@@ -1,0 +1,4 @@
+namespace AmongUsOWOMod.Model
+{
+    public enum DeathType { None, Neck, RHM, Shoot, Stab, Tongue }
+}

@@ -1,0 +1,4 @@
+namespace AmongUsOWOMod.Model
+{
+    public enum ExileType { None, Skeld, Mira, Polus, Airship }
+}

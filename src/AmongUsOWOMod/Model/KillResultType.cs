@@ -1,0 +1,4 @@
+namespace AmongUsOWOMod.Model
+{
+    public enum KillResultType { KillSuccess, KillFailed }
+}

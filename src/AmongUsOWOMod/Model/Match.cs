@@ -1,0 +1,7 @@
+namespace AmongUsOWOMod.Model
+{
+    public interface Match
+    {
+        byte LocalPlayerID { get; }
+    }
+}
