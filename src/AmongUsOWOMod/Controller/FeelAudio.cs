@@ -13,15 +13,13 @@ namespace AmongUsOWOMod.Controller
 
         public void Interpret(Order order)
         {
-            switch (order.Audio)
+            Feeling? feeling = order.Audio switch
             {
-                case AudioType.TaskCompleted:
-                    feel.Execute(order.PlayerId, Feeling.TaskCompleted);
-                    break;
-                case AudioType.TaskInProgress:
-                    feel.Execute(order.PlayerId, Feeling.TaskInProgress);
-                    break;
-            }
+                AudioType.TaskCompleted => Feeling.TaskCompleted,
+                AudioType.TaskInProgress => Feeling.TaskInProgress,
+                _ => null
+            };
+            if (feeling.HasValue) feel.Execute(order.PlayerId, feeling.Value);
         }
     }
 }

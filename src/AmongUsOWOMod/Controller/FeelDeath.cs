@@ -13,24 +13,16 @@ namespace AmongUsOWOMod.Controller
 
         public void Interpret(Order order)
         {
-            switch (order.Death)
+            Feeling? feeling = order.Death switch
             {
-                case DeathType.Neck:
-                    feel.Execute(order.PlayerId, Feeling.Neck);
-                    break;
-                case DeathType.RHM:
-                    feel.Execute(order.PlayerId, Feeling.RHM);
-                    break;
-                case DeathType.Shoot:
-                    feel.Execute(order.PlayerId, Feeling.Shoot);
-                    break;
-                case DeathType.Stab:
-                    feel.Execute(order.PlayerId, Feeling.Stab);
-                    break;
-                case DeathType.Tongue:
-                    feel.Execute(order.PlayerId, Feeling.Tongue);
-                    break;
-            }
+                DeathType.Neck => Feeling.Neck,
+                DeathType.RHM => Feeling.RHM,
+                DeathType.Shoot => Feeling.Shoot,
+                DeathType.Stab => Feeling.Stab,
+                DeathType.Tongue => Feeling.Tongue,
+                _ => null
+            };
+            if (feeling.HasValue) feel.Execute(order.PlayerId, feeling.Value);
         }
     }
 }

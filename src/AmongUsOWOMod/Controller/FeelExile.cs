@@ -22,21 +22,15 @@ namespace AmongUsOWOMod.Controller
 
         public void Interpret(Order order)
         {
-            switch (map)
+            Feeling? feeling = map switch
             {
-                case ExileType.Skeld:
-                    feel.Execute(order.PlayerId, Feeling.SkeldExile);
-                    break;
-                case ExileType.Mira:
-                    feel.Execute(order.PlayerId, Feeling.MiraExile);
-                    break;
-                case ExileType.Polus:
-                    feel.Execute(order.PlayerId, Feeling.PolusExile);
-                    break;
-                case ExileType.Airship:
-                    feel.Execute(order.PlayerId, Feeling.AirshipExile);
-                    break;
-            }
+                ExileType.Skeld => Feeling.SkeldExile,
+                ExileType.Mira => Feeling.MiraExile,
+                ExileType.Polus => Feeling.PolusExile,
+                ExileType.Airship => Feeling.AirshipExile,
+                _ => null
+            };
+            if (feeling.HasValue) feel.Execute(order.PlayerId, feeling.Value);
         }
     }
 }
