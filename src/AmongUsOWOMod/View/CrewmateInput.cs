@@ -67,7 +67,7 @@ namespace AmongUsOWOMod.View
         [HarmonyPatch(typeof(GuardianAngelRole), nameof(GuardianAngelRole.SetCooldown), new Type[] { })]
         public static class FeelGAShieldSummon {
             [HarmonyPostfix]
-            public static void PreFix (GuardianAngelRole __instance)
+            public static void PostFix(GuardianAngelRole __instance)
             {
                 feel.Execute(__instance.Player.PlayerId, Feeling.SummonShield);
             }
