@@ -11,9 +11,9 @@ namespace OWOMod
 {
     internal class AmongUs : MelonMod
     {
-        public AmongUsOWOMod.View.OWODevice owoDevice;
+        public OWODevice owoDevice;
         public FamiliesCollection familiesCollection;
-        public AmongUsOWOMod.View.OWOModUI modUI;
+        public OWOModUI modUI;
 
         /// <summary>
         /// Order matters: the device, families and sender must exist before the input classes store

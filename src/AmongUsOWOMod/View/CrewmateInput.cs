@@ -120,7 +120,7 @@ namespace AmongUsOWOMod.View
             }
         }
 
-        [HarmonyPatch(typeof(ExileController), nameof(ExileController.Begin), new System.Type[] {typeof(GameData.PlayerInfo), typeof(bool)})]
+        [HarmonyPatch(typeof(ExileController), nameof(ExileController.Begin), new Type[] {typeof(GameData.PlayerInfo), typeof(bool)})]
         public static class ExilePatch
         {
             [HarmonyPostfix]
@@ -149,8 +149,8 @@ namespace AmongUsOWOMod.View
             // value yields ExileType.None.
             private static ExileType Parse(string map)
             {
-                if (map.ToString().Equals("Ship")) return ExileType.Skeld;
-                else if (map.ToString().Equals("Hq")) return ExileType.Mira;
+                if (map.Equals("Ship")) return ExileType.Skeld;
+                else if (map.Equals("Hq")) return ExileType.Mira;
                 else return ExileType.None;
             }
         }
