@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using AmongUsOWOMod.Model;
 using OWOGame;
 
 namespace AmongUsOWOMod.View
@@ -12,32 +13,32 @@ namespace AmongUsOWOMod.View
         public SensationFactory Generate()
         {
             var feelAmongUs = new Dictionary<int, Sensation>();
-            feelAmongUs.Add(1, AmongUsSensation.SkeldExileCalibrable);
-            feelAmongUs.Add(2, AmongUsSensation.MiraExileCalibrable);
-            feelAmongUs.Add(3, AmongUsSensation.PolusExileCalibrable);
-            feelAmongUs.Add(4, AmongUsSensation.AirshipExileCalibrable);
+            feelAmongUs.Add((int)Feeling.SkeldExile, AmongUsSensation.SkeldExileCalibrable);
+            feelAmongUs.Add((int)Feeling.MiraExile, AmongUsSensation.MiraExileCalibrable);
+            feelAmongUs.Add((int)Feeling.PolusExile, AmongUsSensation.PolusExileCalibrable);
+            feelAmongUs.Add((int)Feeling.AirshipExile, AmongUsSensation.AirshipExileCalibrable);
 
-            feelAmongUs.Add(5, AmongUsSensation.VentEntryCalibrable);
-            feelAmongUs.Add(6, AmongUsSensation.VentExitCalibrable);
+            feelAmongUs.Add((int)Feeling.VentEntry, AmongUsSensation.VentEntryCalibrable);
+            feelAmongUs.Add((int)Feeling.VentExit, AmongUsSensation.VentExitCalibrable);
 
-            feelAmongUs.Add(7, AmongUsSensation.BeginShapeshiftCalibrable);
-            feelAmongUs.Add(8, AmongUsSensation.EndShapeshiftCalibrable);
+            feelAmongUs.Add((int)Feeling.BeginShapeshift, AmongUsSensation.BeginShapeshiftCalibrable);
+            feelAmongUs.Add((int)Feeling.EndShapeshift, AmongUsSensation.EndShapeshiftCalibrable);
 
-            feelAmongUs.Add(9, AmongUsSensation.KillCrewmateCalibrable);
-            feelAmongUs.Add(10, AmongUsSensation.FailedKillCrewmateCalibrable);
-            feelAmongUs.Add(11, AmongUsSensation.TaskInProgressCalibrable);
-            feelAmongUs.Add(12, AmongUsSensation.TaskCompletedCalibrable);
-            feelAmongUs.Add(13, AmongUsSensation.SummonShieldCalibrable);
-            feelAmongUs.Add(14, AmongUsSensation.EmergencyMeetingCalibrable);
+            feelAmongUs.Add((int)Feeling.KillCrewmate, AmongUsSensation.KillCrewmateCalibrable);
+            feelAmongUs.Add((int)Feeling.FailedKillCrewmate, AmongUsSensation.FailedKillCrewmateCalibrable);
+            feelAmongUs.Add((int)Feeling.TaskInProgress, AmongUsSensation.TaskInProgressCalibrable);
+            feelAmongUs.Add((int)Feeling.TaskCompleted, AmongUsSensation.TaskCompletedCalibrable);
+            feelAmongUs.Add((int)Feeling.SummonShield, AmongUsSensation.SummonShieldCalibrable);
+            feelAmongUs.Add((int)Feeling.EmergencyMeeting, AmongUsSensation.EmergencyMeetingCalibrable);
 
             // Keys 15 to 19 cover the five death animations that FeelKillAnimation maps from
             // KillAnimType.
-            feelAmongUs.Add(15, AmongUsSensation.NeckCalibrable);
+            feelAmongUs.Add((int)Feeling.Neck, AmongUsSensation.NeckCalibrable);
                
-            feelAmongUs.Add(16, AmongUsSensation.RHMCalibrable);
-            feelAmongUs.Add(17, AmongUsSensation.ShootCalibrable);
-            feelAmongUs.Add(18, AmongUsSensation.StabCalibrable);
-            feelAmongUs.Add(19, AmongUsSensation.TongueCalibrable);
+            feelAmongUs.Add((int)Feeling.RHM, AmongUsSensation.RHMCalibrable);
+            feelAmongUs.Add((int)Feeling.Shoot, AmongUsSensation.ShootCalibrable);
+            feelAmongUs.Add((int)Feeling.Stab, AmongUsSensation.StabCalibrable);
+            feelAmongUs.Add((int)Feeling.Tongue, AmongUsSensation.TongueCalibrable);
 
             return new SensationFactory(feelAmongUs);
         }
